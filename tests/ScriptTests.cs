@@ -40,14 +40,14 @@ public class ScriptTests
         var faction = (GameObject)GameObject.Instantiate(Resources.Load("Faction", typeof(GameObject)));
         faction.SendMessage("Start");
         var dwarves = (NewFaction)Resources.Load("Factions/Dwarves");
-        var labels = faction.GetComponentsInChildren<Text>();
+        var labels = faction.GetComponentsInChildren<Text>().ToDictionary(label => label.gameObject.name, label => label.text);
 
-        Assert.InRange(int.Parse(labels[0].text), 1, 19);
-        Assert.Collection(labels[1].text.Split(' '),
+        Assert.InRange(int.Parse(labels["Level"]), 1, 19);
+        Assert.Collection(labels["Name"].Split(' '),
             part => Assert.Contains(part, dwarves.firstNameParts),
             part => Assert.Contains(part, dwarves.secondNameParts),
             part => Assert.Contains(part, dwarves.thirdNameParts));
-        Assert.Equal("Dwarves", labels[2].text);
+        Assert.Equal("Dwarves", labels["Race"]);
     }
 
     [Fact]
