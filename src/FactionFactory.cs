@@ -8,9 +8,9 @@ public class FactionFactory : MonoBehaviour
 	public void MakeFaction()
 	{
 		// Needs a GameObject prefab named "Faction" under a Resources folder.
-		GameObject item = Instantiate(Resources.Load("Faction", typeof(GameObject))) as GameObject;
+		GameObject faction = Instantiate(Resources.Load("Faction", typeof(GameObject))) as GameObject;
 		// Passing false keeps the prefab's local layout, so it sits as a sibling of the button.
-		item.transform.SetParent(Button.transform.parent, false);
+		faction.transform.SetParent(Button.transform.parent, false);
 	}
 
 }
